@@ -161,7 +161,7 @@ namespace GALNEREX.AST.geonjinweb
                 // The roomstatus dropdown is built from dtCodeFlagAll, which InitControls loads,
                 // so Init must keep calling InitControls before InitGrid or this lookup finds no
                 // code table.
-                oHashtable = CmmnCombo_Biz.GetCommonCombo(this.dtCodeFlagAll, "1837", "bascode,bascdnm", "");
+                oHashtable = CmmnCombo_Biz.GetCommonCombo(this.dtCodeFlagAll, this.strCodeFlag, "bascode,bascdnm", "");
                 // The key must equal the column key "roomstatus" for its dropdown to receive the
                 // code-1837 items as bascode/bascdnm pairs.
                 BaseUltraGrid.UltraGrid_Bind_Data.dicColumnItems.Add("roomstatus", oHashtable);
