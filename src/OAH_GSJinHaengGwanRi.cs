@@ -83,7 +83,7 @@ namespace GALNEREX.AST.geonjinweb
         private string mv_gglist_sGJ_Orddd    = "";
         private string mv_gglist_sRsrvno      = "";
         #endregion
-        #region ===========================================Constroctors===============================================
+        #region ===========================================Constructors===============================================
         public OAH_GSJinHaengGwanRi()
         {
             InitializeComponent();
